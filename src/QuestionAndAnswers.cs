@@ -20,8 +20,9 @@ public class QuestionAndAnswers : MonoBehaviour {
 		string[,] rows = new string[1500, 7];
 		foreach (string line in Resources.Load<TextAsset> (file).text.Split ('\n', System.StringSplitOptions.RemoveEmptyEntries)) {
 			string[] cells = line.Split ('\t');
+			int row = int.Parse (cells [0]);
 			for (int i = 0; i < 7; i++) {
-				rows [int.Parse (cells [0]), i] = cells [i + 1];
+				rows [row, i] = cells [i + 1];
 			}
 		}
 		return rows;

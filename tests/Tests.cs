@@ -54,17 +54,19 @@ public class Tests {
 		Assert.Equal ("₹ 10,000", QuestionAndAnswersManager.instance.priceMoneyLabel.text);
 	}
 
+	static (float, bool, bool) Sound () {
+		SoundManager sound = SoundManager.instance;
+		return (AudioListener.volume, sound.audioToggle.value, sound.audioToggle2.value);
+	}
+
 	[Fact]
 	public void SoundChoiceIsSwitchedAndSaved () {
 		Start ();
-		SoundManager sound = SoundManager.instance;
-		Assert.Equal ((0f, false, false), (AudioListener.volume, sound.audioToggle.value, sound.audioToggle2.value));
+		Assert.Equal ((0f, false, false), Sound ());
 		Scene.Main (new[] { "audioToggle2=on" });
-		sound = SoundManager.instance;
-		Assert.Equal ((1f, true, true), (AudioListener.volume, sound.audioToggle.value, sound.audioToggle2.value));
+		Assert.Equal ((1f, true, true), Sound ());
 		Scene.Main (new string[0]);
-		sound = SoundManager.instance;
-		Assert.Equal ((1f, true, true), (AudioListener.volume, sound.audioToggle.value, sound.audioToggle2.value));
+		Assert.Equal ((1f, true, true), Sound ());
 	}
 
 	[Fact]
