@@ -50,36 +50,36 @@ public class SoundManager : MonoBehaviour {
 		
 	}
 	public void OnStart(){
-		base.gameObject.GetComponent<AudioSource> ().GetComponent<AudioSource> ().clip = initialClip;
-		base.gameObject.GetComponent<AudioSource> ().GetComponent<AudioSource> ().Play ();
+		GetComponent<AudioSource> ().clip = initialClip;
+		GetComponent<AudioSource> ().Play ();
 	}
 	public void onStartGame(){
-		base.gameObject.GetComponent<AudioSource> ().GetComponent<AudioSource> ().clip = gamePlayClip;
-		base.gameObject.GetComponent<AudioSource> ().GetComponent<AudioSource> ().Play ();
+		GetComponent<AudioSource> ().clip = gamePlayClip;
+		GetComponent<AudioSource> ().Play ();
 	}
 	public void OnVictory(){
-		base.gameObject.GetComponent<AudioSource> ().GetComponent<AudioSource> ().clip = victoryClip;
-		base.gameObject.GetComponent<AudioSource> ().GetComponent<AudioSource> ().Play ();
+		GetComponent<AudioSource> ().clip = victoryClip;
+		GetComponent<AudioSource> ().Play ();
 	}
 	public void OnClick(){
-		 cam.GetComponent<AudioSource> ().GetComponent<AudioSource> ().clip = clickClip;
-        cam.GetComponent<AudioSource>().GetComponent<AudioSource>().Play ();
+		cam.GetComponent<AudioSource> ().clip = clickClip;
+		cam.GetComponent<AudioSource> ().Play ();
 	}
 	public void OnTrueAnswer(){
-		cam.GetComponent<AudioSource> ().GetComponent<AudioSource> ().clip = trueAnswerClip;
-		cam.GetComponent<AudioSource>().GetComponent<AudioSource>().Play ();
+		cam.GetComponent<AudioSource> ().clip = trueAnswerClip;
+		cam.GetComponent<AudioSource> ().Play ();
 	}
 	public void OnDialogueBox(){
-		cam.GetComponent<AudioSource> ().GetComponent<AudioSource> ().clip = dialogueBox;
-		cam.GetComponent<AudioSource>().GetComponent<AudioSource>().Play ();
+		cam.GetComponent<AudioSource> ().clip = dialogueBox;
+		cam.GetComponent<AudioSource> ().Play ();
 	}
 	public void OnLifeLine(){
-		cam.GetComponent<AudioSource> ().GetComponent<AudioSource> ().clip = lifeLineClip;
-		cam.GetComponent<AudioSource> ().GetComponent<AudioSource> ().Play ();
+		cam.GetComponent<AudioSource> ().clip = lifeLineClip;
+		cam.GetComponent<AudioSource> ().Play ();
 	}
 	public void OnLose(){
-		base.gameObject.GetComponent<AudioSource> ().GetComponent<AudioSource> ().clip = loseClip;
+		GetComponent<AudioSource> ().clip = loseClip;
         // PlayOneShot plays loseClip without depending on the clip assignment above.
-        base.gameObject.GetComponent<AudioSource> ().GetComponent<AudioSource> ().PlayOneShot (loseClip);
+		GetComponent<AudioSource> ().PlayOneShot (loseClip);
 	}
 }
